@@ -25,6 +25,39 @@ namespace WhiteSpeech.Comm
         /// Last position of the input screen, so it can reopen in the same place.
         /// </summary>
         public static int gInputLeft = 0;
+        ///====================================
+        ///-- 選択行Index定義
+        ///====================================
+        public struct _SetIndex
+        {
+            public const int ClearIndex = -1;
+        }
+        ///====================================
+        ///-- ドキュメントテーブルカラム名定義
+        ///====================================
+        public struct _SQLDoc
+        {
+            public const string C03_Line = "Line";
+            public const string C04_English = "English";
+            public const string C05_Japanese = "Japanese";
+        }
+        ///====================================
+        ///-- 英日区分定義
+        ///====================================
+        public struct _EJ
+        {
+            public const string E = "E";
+            public const string J = "J";
+            public const string English = "English";
+            public const string Japanese = "Japanese";
+        }
+        ///====================================
+        ///-- データグリッド名定義
+        ///====================================
+        public struct _DGData
+        {
+            public const string AlyWord = "AlyWord";
+        }
         /// 再生言語
         public enum PlayLang
         {

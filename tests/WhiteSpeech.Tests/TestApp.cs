@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using WhiteSpeech;
+using WhiteSpeech.Comm;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WhiteSpeech.Tests
+{
+    /// <summary>
+    /// Runs the program's main window for a test: a fresh copy of the built database in a folder of
+    /// the test's own (the current folder, as the program expects), and every call on one UI thread.
+    /// </summary>
+    public sealed class TestApp : IDisposable
+    {
+        private static readonly BlockingCollection<Action> sQueue = new BlockingCollection<Action>();
+        private static readonly string sBinDir = AppDomain.CurrentDomain.BaseDirectory;
+
+        static TestApp()
+        {
+            Thread thread = new Thread(() => { foreach (Action action in sQueue.GetConsumingEnumerable()) action(); });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public string Dir { get; }
+        public WhiteSpeechMain Main { get; private set; }
+
+        public TestApp(string pDocKind = "ENG")
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "ws_test_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(Dir, "mdb"));
+            Directory.CreateDirectory(Path.Combine(Dir, "work"));
+            File.Copy(Path.Combine(sBinDir, "mdb", "wsdb.db"), Path.Combine(Dir, "mdb", "wsdb.db"));
+            Environment.CurrentDirectory = Dir;
+            new TblInit().SetItem(TblInit.WsMain.DocKind, pDocKind);
+            // A new process starts with these at their defaults.
+            GlbVal.gIndexBook = 0;
+            GlbVal.gIndexPage = 0;
+            GlbVal.gInputTop = 0;
+            GlbVal.gInputLeft = 0;
+            Ui(() => { Main = new WhiteSpeechMain(); Main.Show(); });
+            Pump();
+        }
+
+        /// <summary>Runs pAction on the UI thread and waits for it.</summary>
+        public static void Ui(Action pAction)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                sQueue.Add(() => { try { pAction(); } catch (Exception ex) { error = ex; } finally { done.Set(); } });
+                done.Wait();
+            }
+            if (error != null) throw new TargetInvocationException(error);
+        }
+
+        public static T Ui<T>(Func<T> pFunc)
+        {
+            T ret = default(T);
+            Ui(() => { ret = pFunc(); });
+            return ret;
+        }
+
+        /// <summary>Lets the window handle what is waiting (paints, invokes from other threads).</summary>
+        public void Pump(int pMilliseconds = 50)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(pMilliseconds);
+            do { Ui(Application.DoEvents); Thread.Sleep(5); } while (DateTime.Now < end);
+        }
+
+        /// <summary>Pumps until pDone holds, or fails after pSeconds.</summary>
+        public void WaitFor(Func<bool> pDone, int pSeconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(pSeconds);
+            while (!Ui(pDone))
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Pump(20);
+            }
+        }
+
+        /// <summary>A key pressed on the main window, as its KeyDown sees it.</summary>
+        public void Press(Keys pKeys, Func<Form, bool> pDialog = null)
+        {
+            Modal(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                                     .Invoke(Main, new object[] { new KeyEventArgs(pKeys) }), pDialog);
+        }
+
+        /// <summary>A menu item of the main window, by its name.</summary>
+        public void Menu(string pName, Func<Form, bool> pDialog = null)
+        {
+            ToolStripMenuItem item = Main.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                .SelectMany(x => x.DropDownItems.OfType<ToolStripMenuItem>()).First(x => x.Name == pName);
+            Modal(item.PerformClick, pDialog);
+        }
+
+        public void Click(Button pButton, Func<Form, bool> pDialog = null)
+        {
+            Modal(pButton.PerformClick, pDialog);
+        }
+
+        /// <summary>
+        /// Runs pAction on the UI thread; while it waits on a dialog, pDialog is handed each new open
+        /// form until it returns true (it answers the dialog by closing it).
+        /// </summary>
+        public void Modal(Action pAction, Func<Form, bool> pDialog)
+        {
+            Ui(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Except(before).ToArray())
+                    {
+                        if (form.Visible && pDialog != null && pDialog(form))
+                        {
+                            timer.Stop();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                try { pAction(); } finally { timer.Dispose(); }
+            });
+            Pump();
+        }
+
+        /// <summary>A dialog answer: the first button whose text is one of pTexts is clicked.</summary>
+        public static Func<Form, bool> Answer(params string[] pTexts)
+        {
+            return form =>
+            {
+                Button button = AllControls(form).OfType<Button>().FirstOrDefault(x => pTexts.Contains(x.Text.Replace("&", "")));
+                if (button == null) return false;
+                button.PerformClick();
+                return true;
+            };
+        }
+
+        public static T Find<T>(Form pForm, string pName) where T : Control
+        {
+            return AllControls(pForm).OfType<T>().First(x => x.Name == pName);
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> AllControls(Control pParent)
+        {
+            foreach (Control child in pParent.Controls)
+            {
+                yield return child;
+                foreach (Control grand in AllControls(child)) yield return grand;
+            }
+        }
+
+        /// <summary>The main list's cell text.</summary>
+        public string Cell(int pCol, int pRow) => Ui(() => ComFnc.GetDtGdVwVal(Main.dtGdVw, pCol, pRow));
+        public int SelRow => Ui(() => ComFnc.GetSelectedIndex(Main.dtGdVw));
+        public int RowCount => Ui(() => Main.dtGdVw.Rows.Count);
+        public void Select(int pRow) => Ui(() => { Main.dtGdVw.CurrentCell = Main.dtGdVw[0, pRow]; });
+
+        public void Dispose()
+        {
+            Ui(() => { if (!Main.IsDisposed) Main.Close(); Main.Dispose(); });
+            Pump();
+        }
+    }
+}

@@ -62,10 +62,16 @@ namespace WhiteSpeech
             // ＤａｔａＧｒｉｄＶｉｅｗを再描画する
             Comm.DtGdVwDoc  dg = new Comm.DtGdVwDoc();
             dg.DataLoad(-1);
-            // The same value pLine is used as the database line and the grid row, so the selection
-            // matches only when the view shows one grid row per line.
-            mView.dtGdVw.CurrentCell = mView.dtGdVw[0, pLine];
-            mView.dtGdVw.Rows[pLine].Selected = true;
+            // Lines are numbered from 1 and grid rows from 0; in the EJ and JE views each line
+            // occupies two grid rows, so line 3 is row 2, or row 4.
+            int  iRow = pLine - 1;
+            if (Comm.GlbVal.gStatusContents == Comm.GlbVal.StatusContents.EJ ||
+                Comm.GlbVal.gStatusContents == Comm.GlbVal.StatusContents.JE)
+            {
+                iRow *= 2;
+            }
+            mView.dtGdVw.CurrentCell = mView.dtGdVw[0, iRow];
+            mView.dtGdVw.Rows[iRow].Selected = true;
         }
         public void EnableMenuPaste(bool  pEnabled)
         {

@@ -72,8 +72,9 @@ namespace WhiteSpeech
             // ＤａｔａＧｒｉｄＶｉｅｗを再描画する
             Comm.DtGdVwDoc  dg = new Comm.DtGdVwDoc();
             dg.DataLoad(-1);
-            // In the EJ and JE views each line occupies two grid rows, so the grid row is double
-            // the line index; line 3 becomes row 6.
+            // Lines are numbered from 1 and grid rows from 0. In the EJ and JE views each line
+            // occupies two grid rows, so the grid row is double the line index; line 3 becomes row 4.
+            pStartLine -= 1;
             if (Comm.GlbVal.gStatusContents == Comm.GlbVal.StatusContents.EJ ||
                 Comm.GlbVal.gStatusContents == Comm.GlbVal.StatusContents.JE)
             {

@@ -39,6 +39,7 @@ namespace WhiteSpeech
             //  前回の表示位置
             if (GlbVal.gInputTop != 0 || GlbVal.gInputLeft != 0)
             {
+                this.StartPosition = FormStartPosition.Manual;
                 this.Top = GlbVal.gInputTop;
                 this.Left = GlbVal.gInputLeft;
             }

@@ -21,10 +21,11 @@ namespace WhiteSpeech.Tests
     {
         private static readonly BlockingCollection<Action> sQueue = new BlockingCollection<Action>();
         private static readonly string sBinDir = AppDomain.CurrentDomain.BaseDirectory;
+        private static readonly Thread sUiThread;
 
         static TestApp()
         {
-            Thread thread = new Thread(() => { foreach (Action action in sQueue.GetConsumingEnumerable()) action(); });
+            Thread thread = sUiThread = new Thread(() => { foreach (Action action in sQueue.GetConsumingEnumerable()) action(); });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
@@ -53,6 +54,11 @@ namespace WhiteSpeech.Tests
         /// <summary>Runs pAction on the UI thread and waits for it.</summary>
         public static void Ui(Action pAction)
         {
+            if (Thread.CurrentThread == sUiThread)
+            {
+                pAction();
+                return;
+            }
             Exception error = null;
             using (ManualResetEventSlim done = new ManualResetEventSlim())
             {

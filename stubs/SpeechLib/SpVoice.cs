@@ -39,7 +39,7 @@ namespace SpeechLib
                 {
                     voice = "ja";
                 }
-                text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", " "));
+                text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", " ")).Trim();
             }
 
             bool toFile = AudioOutputStream != null && AudioOutputStream.IsOpen;

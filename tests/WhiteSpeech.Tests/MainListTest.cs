@@ -27,10 +27,10 @@ namespace WhiteSpeech.Tests
                 InitVal.AudioPath = "/tmp/audio";
                 app.Press(Keys.Control | Keys.Shift | Keys.J);
                 TestApp.Ui(() => { app.Main.Width = 700; app.Main.Close(); });
+                Assert.Equal("JE", init.GetItemStr(TblInit.WsMain.DocKind));
+                Assert.Equal(700, init.GetItemInt(TblInit.WsMain.FrmWidth));
+                Assert.Equal("/tmp/audio", init.GetItemStr(TblInit.WsSet.AudioPath));
             }
-            Assert.Equal("JE", init.GetItemStr(TblInit.WsMain.DocKind));
-            Assert.Equal(700, init.GetItemInt(TblInit.WsMain.FrmWidth));
-            Assert.Equal("/tmp/audio", init.GetItemStr(TblInit.WsSet.AudioPath));
         }
 
         [Fact]

@@ -114,8 +114,8 @@ namespace WhiteSpeech.Tests
         }
 
         /// <summary>
-        /// Runs pAction on the UI thread; while it waits on a dialog, pDialog is handed each new open
-        /// form until it returns true (it answers the dialog by closing it).
+        /// Runs pAction on the UI thread; pDialog is handed each new open form until it returns true
+        /// (it answers the dialog by closing it), also when the dialog opens later, while pumping.
         /// </summary>
         public void Modal(Action pAction, Func<Form, bool> pDialog)
         {
@@ -127,15 +127,15 @@ namespace WhiteSpeech.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Except(before).ToArray())
                     {
-                        if (form.Visible && pDialog != null && pDialog(form))
+                        if (form.Visible && pDialog(form))
                         {
-                            timer.Stop();
+                            timer.Dispose();
                             return;
                         }
                     }
                 };
-                timer.Start();
-                try { pAction(); } finally { timer.Dispose(); }
+                if (pDialog != null) timer.Start();
+                pAction();
             });
             Pump();
         }
@@ -176,6 +176,7 @@ namespace WhiteSpeech.Tests
         {
             Ui(() => { if (!Main.IsDisposed) Main.Close(); Main.Dispose(); });
             Pump();
+            Directory.Delete(Dir, true);
         }
     }
 }

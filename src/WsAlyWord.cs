@@ -77,8 +77,13 @@ namespace WhiteSpeech
 
 		private void dtGdVwAlyWord_SelectionChanged(object sender, EventArgs e)
 		{
-			// An empty word would throw here. Play and Search stay enabled only when the word
-			// starts with a letter.
+			// Under Mono the event also comes while a row is added, before its word is set, and while
+			// the grid is disposed, with no row selected: there is no word to check then. Play and
+			// Search stay enabled only when the word starts with a letter.
+			if (this.dtGdVwAlyWord.SelectedRows.Count == 0 || this.dtGdVwAlyWord.SelectedRows[0].Cells[1].Value == null)
+			{
+				return;
+			}
 			if (Char.IsLetter(GetSelectedWord()[0]))
 			{
 				btnPlay.Enabled = true;

@@ -22,6 +22,7 @@ namespace WhiteSpeech.Tests
         private static readonly BlockingCollection<Action> sQueue = new BlockingCollection<Action>();
         private static readonly string sBinDir = AppDomain.CurrentDomain.BaseDirectory;
         private static readonly Thread sUiThread;
+        private static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> sTimers = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         static TestApp()
         {
@@ -121,23 +122,30 @@ namespace WhiteSpeech.Tests
         {
             Ui(() =>
             {
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Except(before).ToArray())
-                    {
-                        if (form.Visible && pDialog(form))
-                        {
-                            timer.Dispose();
-                            return;
-                        }
-                    }
-                };
-                if (pDialog != null) timer.Start();
+                if (pDialog != null) OnDialog(pDialog);
                 pAction();
             });
             Pump();
+        }
+
+        /// <summary>From now on, pDialog is handed each new open form until it returns true.</summary>
+        public static void OnDialog(Func<Form, bool> pDialog)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            sTimers.Add(timer);
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Except(before).ToArray())
+                {
+                    if (form.Visible && pDialog(form))
+                    {
+                        timer.Dispose();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
         }
 
         /// <summary>A dialog answer: the first button whose text is one of pTexts is clicked.</summary>
@@ -149,6 +157,18 @@ namespace WhiteSpeech.Tests
                 if (button == null) return false;
                 button.PerformClick();
                 return true;
+            };
+        }
+
+        /// <summary>A file dialog's answer: pPath typed as the file name, then Open or Save.</summary>
+        public static Func<Form, bool> FileAnswer(string pPath)
+        {
+            return form =>
+            {
+                ComboBox name = AllControls(form).OfType<ComboBox>().FirstOrDefault(x => x.GetType() == typeof(ComboBox) && !x.Text.Contains("*"));
+                if (name == null) return false;
+                name.Text = pPath;
+                return Answer("Open", "Save")(form);
             };
         }
 
@@ -174,7 +194,13 @@ namespace WhiteSpeech.Tests
 
         public void Dispose()
         {
-            Ui(() => { if (!Main.IsDisposed) Main.Close(); Main.Dispose(); });
+            Ui(() =>
+            {
+                sTimers.ForEach(x => x.Dispose());
+                sTimers.Clear();
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Close();
+                Main.Dispose();
+            });
             Pump();
             Directory.Delete(Dir, true);
         }

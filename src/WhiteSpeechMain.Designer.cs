@@ -430,6 +430,7 @@ namespace WhiteSpeech
             this.dtGdVw.MultiSelect = false;
             this.dtGdVw.Name = "dtGdVw";
             this.dtGdVw.RowHeadersVisible = false;
+            this.dtGdVw.RowTemplate.Height = 24;
             this.dtGdVw.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtGdVw.Size = new System.Drawing.Size(784, 467);
             this.dtGdVw.TabIndex = 12;

@@ -51,7 +51,7 @@ namespace WhiteSpeech
 			this.dtGdVwAlyWord.Location = new System.Drawing.Point(0, 0);
 			this.dtGdVwAlyWord.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.dtGdVwAlyWord.Name = "dtGdVwAlyWord";
-			this.dtGdVwAlyWord.RowTemplate.Height = 21;
+			this.dtGdVwAlyWord.RowTemplate.Height = 24;
 			this.dtGdVwAlyWord.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.dtGdVwAlyWord.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.dtGdVwAlyWord.Size = new System.Drawing.Size(233, 339);

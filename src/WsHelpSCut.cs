@@ -156,7 +156,7 @@ namespace WhiteSpeech
             this.dtGdVwHelpSCut.DefaultCellStyle = cellStyle;
             this.dtGdVwHelpSCut.Location = new Point(0, 0);
             this.dtGdVwHelpSCut.Name = "dtGdVwHelpSCut";
-            this.dtGdVwHelpSCut.RowTemplate.Height = 21;
+            this.dtGdVwHelpSCut.RowTemplate.Height = 24;
             this.dtGdVwHelpSCut.ScrollBars = ScrollBars.Vertical;
             this.dtGdVwHelpSCut.Size = new Size(734, 361);
             this.dtGdVwHelpSCut.TabIndex = 0;

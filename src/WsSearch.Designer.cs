@@ -61,7 +61,7 @@ namespace WhiteSpeech {
       this.dtGdVwSearch.Location = new System.Drawing.Point(3, 39);
       this.dtGdVwSearch.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
       this.dtGdVwSearch.Name = "dtGdVwSearch";
-      this.dtGdVwSearch.RowTemplate.Height = 21;
+      this.dtGdVwSearch.RowTemplate.Height = 24;
       this.dtGdVwSearch.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
       this.dtGdVwSearch.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
       this.dtGdVwSearch.Size = new System.Drawing.Size(530, 339);

@@ -837,10 +837,6 @@ namespace WhiteSpeech
 
         private void ShowQuestion()
         {
-            if (GlbVal.gStatusList != GlbVal.StatusList.DOC)
-            {
-                return;
-            }
             DataRow conts = GetSelDocConts();
             string eng = conts[GlbVal._SQLDoc.C04_English].ToString();
             if (eng.Trim() == string.Empty)
@@ -933,7 +929,7 @@ namespace WhiteSpeech
         private void ExportText()
         {
             WsExport wsExport = new WsExport();
-            if (GlbVal.gStatusList == GlbVal.StatusList.BOOK || wsExport.ShowDialog(this) != DialogResult.OK)
+            if (wsExport.ShowDialog(this) != DialogResult.OK)
             {
                 return;
             }

@@ -83,6 +83,29 @@ namespace WhiteSpeech.Tests
         }
 
         [Fact]
+        public void PauseHoldsPlayAndThePauseButtonResumesIt()
+        {
+            using (TestApp app = new TestApp())
+            {
+                string log = FakeSpeech(app, "0.4");
+                OpenFirstPage(app, "One.", "Two.", "Three.", "Four.");
+                app.Click(app.Main.btnImgPlay);
+                app.WaitFor(() => File.ReadAllText(log).Length > 0);
+                app.Click(app.Main.btnImgPause);
+                app.WaitFor(() => !app.Main.btnImgStop.Enabled);
+                int said = File.ReadAllLines(log).Length;
+                Assert.False(app.Main.btnImgPlay.Enabled);
+                Assert.True(app.Main.btnImgPause.Enabled);
+                app.Pump(1000);
+                Assert.Equal(said, File.ReadAllLines(log).Length);
+
+                app.Menu("Menu_Player_Pause");
+                app.WaitFor(() => app.Main.btnImgPlay.Enabled && !app.Main.btnImgPause.Enabled);
+                Assert.EndsWith("Four.", File.ReadAllLines(log).Last());
+            }
+        }
+
+        [Fact]
         public void RecordWritesTheSpokenLinesToAWavFileThenAsksWhereToSaveIt()
         {
             using (TestApp app = new TestApp())

@@ -482,7 +482,6 @@ namespace WhiteSpeech
         private void DeleteRow(Keys pKeyData)
         {
             int row = dtGdVw.CurrentRow.Index;
-            int book = GlbVal.gIndexBook + 1;
             Queue<string> queSql = new Queue<string>();
             switch (GlbVal.gStatusList)
             {

@@ -168,7 +168,8 @@ namespace WhiteSpeech
 
         private int GetSelRowIndex()
         {
-            int selIndex = -1;
+            // With no row selected, play starts at the first row.
+            int selIndex = 0;
 
             if (mView.dtGdVw.SelectedRows.Count != 0)
             {
@@ -303,8 +304,6 @@ namespace WhiteSpeech
             // In EJ and JE views a line has two grid rows, so row 7 maps back to line 3.
             if (pDocKind == Comm.GlbVal.StatusContents.EJ || pDocKind == Comm.GlbVal.StatusContents.JE)
             {
-                // With no selection the index is -1; -1/2 is 0 in integer division, but a -1 start
-                // fails in the other modes.
                 startIndex /= 2;
             }
 
@@ -388,12 +387,13 @@ namespace WhiteSpeech
                 // The return value is where the page stopped, so a paused page resumes at that
                 // line.
                 lastIndex = PlayDoc(pDocKind, iNo + 1, mPauseIndex, false);
+                // Only the first page resumes mid-way; later pages, and the next play after a
+                // stop, start at line 0.
+                mPauseIndex = 0;
                 if(mStop || mPause)
                 {
                     break;
                 }
-                // Only the first page resumes mid-way; later pages start at line 0.
-                mPauseIndex = 0;
             }
             if (mPause)
             {
@@ -578,11 +578,10 @@ namespace WhiteSpeech
                 // On OK the work file is moved to the chosen path; the delete that follows then
                 // has nothing to remove.
                 File.Move(orgPath, saveFileDialog.FileName);
+                // The chosen folder is stored as the next starting directory.
+                Comm.InitVal.AudioPath = Path.GetDirectoryName(saveFileDialog.FileName);
             }
             File.Delete(orgPath);
-
-            // The chosen folder is stored as the next starting directory.
-            Comm.InitVal.AudioPath = Path.GetDirectoryName(saveFileDialog.FileName);
         }
     }
 }

@@ -22,6 +22,8 @@ namespace WhiteSpeech
         public static WhiteSpeechMain View = null;
         /// 検索画面表示中
         public bool mIsWsSearch = false;
+        /// コピーした一覧（貼り付けは同じ種類の一覧だけ）
+        private GlbVal.StatusList mCopyList = GlbVal.StatusList.NONE;
 
         /// <summary>
         /// WsMain_DocKind codes in the order of GlbVal.StatusContents.
@@ -105,7 +107,6 @@ namespace WhiteSpeech
             btnImgStop.SetImage(Resources.Stop_N, Resources.Stop_F, Resources.Stop_F, Resources.Stop_D, Resources.Stop_A, true);
             btnImgRec.SetImage(Resources.Rec_N, Resources.Rec_F, Resources.Rec_F, Resources.Rec_D, Resources.Rec_A, true);
 
-            Menu_Editing_Paste.Enabled = false;
             Menu_Editing_MultiPaste.Enabled = false;
             btnImgPause.Enabled = false;
             Menu_Player_Pause.Enabled = false;
@@ -409,6 +410,8 @@ namespace WhiteSpeech
             mDtGdVwDoc.DataLoad(-1);
             SelectRow(0);
             SetListButtons();
+            // 描画して表示行を確定（検索画面の移動が表示行を読む）
+            dtGdVw.Refresh();
         }
 
         ///=========================================
@@ -436,6 +439,7 @@ namespace WhiteSpeech
             btnImgPage.Enabled = GlbVal.gStatusList != GlbVal.StatusList.PAGE;
             btnImgDoc.Enabled = !isDoc;
             btnImgAdd.Enabled = !isBook;
+            Menu_Editing_Paste.Enabled = mCopyList == GlbVal.gStatusList;
             btnImgQue.Enabled = isDoc;
             Menu_View_Question.Enabled = isDoc;
             Menu_View_Answer.Enabled = isDoc;
@@ -623,6 +627,7 @@ namespace WhiteSpeech
                     mCopyPasteDoc.Copy(RowToLine(dtGdVw.CurrentRow.Index));
                     break;
             }
+            mCopyList = GlbVal.gStatusList;
         }
 
         private void PasteRow()

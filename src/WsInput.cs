@@ -74,12 +74,14 @@ namespace WhiteSpeech
                     this.Left -= 10;
                     break;
                 case Keys.Control | Keys.H:
-                    new WsHelpSCut("Input").ShowDialog(this);
+                    // キー処理の後に表示（Ctrl+Hの文字はテキストボックスに届けない）
+                    BeginInvoke(new Action(() => new WsHelpSCut("Input").ShowDialog(this)));
                     break;
                 default:
                     return;
             }
             e.Handled = true;
+            e.SuppressKeyPress = true;
         }
 
         /// <summary>

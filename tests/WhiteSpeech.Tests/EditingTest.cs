@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using WhiteSpeech.Comm;
@@ -59,6 +60,33 @@ namespace WhiteSpeech.Tests
                 int reopened = -1;
                 app.Press(Keys.Control | Keys.I, form => { reopened = form.Top; form.Close(); return true; });
                 Assert.Equal(top, reopened);
+            }
+        }
+
+        [Fact]
+        public void CtrlHInTheInputScreenShowsTheHelpAndLeavesTheText()
+        {
+            using (TestApp app = new TestApp())
+            {
+                DbAc.ExecuteNonQuery(ComSql.UpdateDocEng(1, 1, 1, "Four dogs."));
+                OpenPage(app, 1);
+                Form help = null;
+                app.Press(Keys.Control | Keys.I, form =>
+                {
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        TextBox box = TestApp.Find<TextBox>(form, "txtBoxInput");
+                        box.Select(box.TextLength, 0);
+                        TestApp.OnDialog(x => { help = x; x.Close(); return TestApp.Answer("O K")(form); });
+                        // Ctrl+H as the text box gets it: its character, a backspace, is queued before the key is handled.
+                        MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                        box.BeginInvoke(new Action(() => wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x102, (IntPtr)8, IntPtr.Zero) })));
+                        wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x100, (IntPtr)(int)(Keys.Control | Keys.H), IntPtr.Zero) });
+                    }));
+                    return true;
+                });
+                Assert.IsType<WsHelpSCut>(help);
+                Assert.Equal("Four dogs.", ComSql.GetDocEng(1, 1, 1));
             }
         }
 
@@ -177,6 +205,39 @@ namespace WhiteSpeech.Tests
                 Assert.Equal(new[] { "E3", "Page one", "First" },
                              new[] { ComSql.GetDocEng(3, 1, 3), ComSql.GetPageTitle(3, 1), ComSql.GetBookTitle(3) });
                 Assert.Equal(2, app.SelRow);
+            }
+        }
+
+        [Fact]
+        public void PasteIsOfferedOnlyInTheKindOfListWhereTheCopyWasMade()
+        {
+            using (TestApp app = new TestApp())
+            {
+                PutLines(1, 2);
+                DbAc.ExecuteNonQuery(ComSql.UpdatePageTitle(1, 2, "Two"));
+                app.Press(Keys.Enter);
+                app.Press(Keys.Control | Keys.C);   // page 1
+                app.Press(Keys.Enter);
+                Assert.False(app.Main.Menu_Editing_Paste.Enabled);
+                app.Select(1);
+                app.Press(Keys.Control | Keys.V, Yes);
+                Assert.Equal("E2/J2", Line(1, 2));
+
+                app.Press(Keys.Control | Keys.C);   // line 2
+                app.Press(Keys.Back);
+                app.Select(1);
+                app.Press(Keys.Control | Keys.V, Yes);
+                Assert.Equal("Two", ComSql.GetPageTitle(1, 2));
+                app.Press(Keys.Back);
+                Assert.False(app.Main.Menu_Editing_Paste.Enabled);
+
+                app.Press(Keys.Enter);
+                app.Press(Keys.Control | Keys.C);   // page 1, pasted into book 2
+                app.Press(Keys.Back);
+                app.Select(1);
+                app.Press(Keys.Enter);
+                app.Press(Keys.Control | Keys.V, Yes);
+                Assert.Equal("E2", ComSql.GetDocEng(2, 1, 2));
             }
         }
 

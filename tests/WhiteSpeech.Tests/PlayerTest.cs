@@ -106,6 +106,50 @@ namespace WhiteSpeech.Tests
         }
 
         [Fact]
+        public void PlayWithNoRowSelectedStartsAtTheFirstLine()
+        {
+            using (TestApp app = new TestApp())
+            {
+                string log = FakeSpeech(app, "0");
+                OpenFirstPage(app, "One.", "Two.");
+                app.Select(1);
+                TestApp.Ui(app.Main.dtGdVw.ClearSelection);
+                app.Click(app.Main.btnImgPlay);
+                app.WaitFor(() => app.Main.btnImgRec.Enabled);
+                Assert.Equal(2, File.ReadAllLines(log).Length);
+                Assert.EndsWith("One.", File.ReadAllLines(log)[0]);
+            }
+        }
+
+        [Fact]
+        public void AfterPauseResumeAndStopThePageListPlaysTheNextPageFromLineOne()
+        {
+            using (TestApp app = new TestApp())
+            {
+                string log = FakeSpeech(app, "0.3");
+                DbAc.ExecuteNonQuery(ComSql.UpdateDocEng(1, 2, 1, "Page two."));
+                OpenFirstPage(app, "One.", "Two.", "Three.", "Four.");
+                app.Press(Keys.Back);
+                app.Click(app.Main.btnImgPlay);
+                app.WaitFor(() => File.ReadAllLines(log).Length >= 2);
+                app.Click(app.Main.btnImgPause);
+                app.WaitFor(() => !app.Main.btnImgPause.IsWorking());
+                app.Pump(300);   // the paused play keeps its place after it sets the buttons
+                int said = File.ReadAllLines(log).Length;
+                app.Click(app.Main.btnImgPause);
+                app.WaitFor(() => File.ReadAllLines(log).Length > said);
+                app.Click(app.Main.btnImgStop);
+                app.WaitFor(() => app.Main.btnImgPlay.Enabled && !app.Main.btnImgStop.Enabled);
+
+                File.WriteAllText(log, string.Empty);
+                app.Select(1);
+                app.Click(app.Main.btnImgPlay);
+                app.WaitFor(() => app.Main.btnImgRec.Enabled);
+                Assert.EndsWith("Page two.", File.ReadAllLines(log).First());
+            }
+        }
+
+        [Fact]
         public void RecordWritesTheSpokenLinesToAWavFileThenAsksWhereToSaveIt()
         {
             using (TestApp app = new TestApp())
@@ -128,6 +172,26 @@ namespace WhiteSpeech.Tests
                 Assert.True(dataSize > 22050, "about a second of sound or more");
                 Assert.Contains(Enumerable.Range(0, dataSize / 2), i => BitConverter.ToInt16(data, 44 + i * 2) != 0);
                 Assert.False(File.Exists(wav));   // not saved: the work file is removed
+            }
+        }
+
+        [Fact]
+        public void OnlyASavedRecordingChangesTheFolderKeptForTheNext()
+        {
+            using (TestApp app = new TestApp())
+            {
+                FakeSpeech(app, "0");
+                OpenFirstPage(app, "One.");
+                InitVal.AudioPath = app.Dir;   // from an earlier save; else Mono's dialog starts in a missing folder and refuses to save
+                string music = Directory.CreateDirectory(Path.Combine(app.Dir, "music")).FullName;
+                app.Click(app.Main.btnImgRec, TestApp.FileAnswer(Path.Combine(music, "one.wav")));
+                app.WaitFor(() => File.Exists(Path.Combine(music, "one.wav")));
+                Assert.Equal(music, InitVal.AudioPath);
+
+                bool asked = false;
+                app.Click(app.Main.btnImgRec, form => { asked = true; form.Close(); return true; });
+                app.WaitFor(() => asked && app.Main.btnImgPlay.Enabled);
+                Assert.Equal(music, InitVal.AudioPath);
             }
         }
 

@@ -184,6 +184,22 @@ namespace WhiteSpeech.Tests
             }
         }
 
+        [Fact]
+        public void GoToOnALineOneHitShowsThatLine()
+        {
+            using (TestApp app = new TestApp())
+            {
+                DbAc.ExecuteNonQuery(ComSql.UpdateDocEng(1, 1, 1, "Red apples."));
+                app.Press(Keys.Enter);
+                Assert.Equal(new[] { "001/001/001" }, Search(app, "apples", new List<string>()));
+                WsSearch search = TestApp.Ui(() => Application.OpenForms.OfType<WsSearch>().Single());
+                TestApp.Ui(() => search.dtGdVwSearch.CurrentCell = search.dtGdVwSearch[0, 0]);
+                app.Click(TestApp.Find<Button>(search, "btnGoTo"));
+                Assert.Equal("[ Book : 01 ][ Page : 001 ] ", app.Main.StsLabTitle.Text);
+                Assert.Equal(0, app.SelRow);
+            }
+        }
+
         /// <summary>Opens the import from the clipboard holding pText, picks pMode and runs it.</summary>
         private static void ImportClip(TestApp pApp, string pText, string pDivType)
         {

@@ -39,14 +39,13 @@ namespace WhiteSpeech
 
         public  void GoToBook()
         {
-            // Assumes a saved index of -1 (no selected row) never reaches here, since the grid
-            // indexer rejects it.
             mDtGdVw.CurrentCell = mDtGdVw[0, mSelRowIndex];
         }
 
         private int  GetSelectedIndex()
         {
-            int selIndex = -1;
+            // With no row selected, the first row is put back.
+            int selIndex = 0;
 
             if (mDtGdVw.SelectedRows.Count != 0)
             {

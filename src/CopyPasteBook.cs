@@ -30,16 +30,19 @@ namespace WhiteSpeech
         }
         /// <summary>
         /// All statements run as one transaction queue: the target book's data is deleted, the
-        /// source data copied under the new number, then page titles and the book title are
-        /// rewritten in page order.
+        /// source data copied under the new number (unless it is the same book), then page titles
+        /// and the book title are rewritten in page order.
         /// </summary>
         public void  Paste(int  pBookNo)
         {
             // 実行するＳＱＬを構築する
             Queue<string>  queSql = new Queue<string>();
 
-            queSql.Enqueue(Comm.ComSql.DelBookData(pBookNo));
-            queSql.Enqueue(Comm.ComSql.CopyBookData(mSrcBookNo, pBookNo));
+            if (mSrcBookNo != pBookNo)
+            {
+                queSql.Enqueue(Comm.ComSql.DelBookData(pBookNo));
+                queSql.Enqueue(Comm.ComSql.CopyBookData(mSrcBookNo, pBookNo));
+            }
             // Page numbers are 1-based, so row iNo-1 of the copied title table becomes page iNo;
             // with three rows, pages 1, 2 and 3 get titles.
             for (int iNo = 1; iNo <= mDtPageTitle.Rows.Count; ++iNo)

@@ -36,13 +36,13 @@ namespace WhiteSpeech
         {
             mDtGdVw.CurrentCell = mDtGdVw[0, mDispLastIndex];
             mDtGdVw.CurrentCell = mDtGdVw[0, mDispFirstIndex];
-            // Throws if no row was selected when Prepare ran, since the index is then -1.
             mDtGdVw.CurrentCell = mDtGdVw[0, mSelRowIndex];
         }
 
         private int  GetSelectedIndex()
         {
-            int selIndex = -1;
+            // With no row selected, the first row is put back.
+            int selIndex = 0;
 
             if (mDtGdVw.SelectedRows.Count != 0)
             {

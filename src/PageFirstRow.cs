@@ -49,7 +49,8 @@ namespace WhiteSpeech
 
         private int  GetSelectedIndex()
         {
-            int selIndex = -1;
+            // With no row selected, the first row is put back.
+            int selIndex = 0;
 
             if (mDtGdVw.SelectedRows.Count != 0)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Security;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -327,6 +328,7 @@ namespace WhiteSpeech
                             BtnRecEnd();
                             mObjFstrm.Close();
                             mObjFstrm = null;
+                            mSpVoice.AudioOutputStream = null;
                             StoreWavFile(mAudioFileName);
                             break;
                     }
@@ -413,6 +415,7 @@ namespace WhiteSpeech
                             BtnRecEnd();
                             mObjFstrm.Close();
                             mObjFstrm = null;
+                            mSpVoice.AudioOutputStream = null;
                             StoreWavFile(mAudioFileName);
                             break;
                     }
@@ -542,13 +545,12 @@ namespace WhiteSpeech
             switch (pLang)
             {
                 case Comm.GlbVal.PlayLang.ENGLISH:
-                    // The text is wrapped in SAPI XML with the English language id; markup
-                    // characters in the text are read as XML.
-                    mSpVoice.Speak(String.Format(@"<lang langid=""409"">{0}</lang>", pContents), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
+                    // The text is escaped and wrapped in SAPI XML with the English language id.
+                    mSpVoice.Speak(String.Format(@"<lang langid=""409"">{0}</lang>", SecurityElement.Escape(pContents)), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
                     break;
                 case Comm.GlbVal.PlayLang.JAPAN:
                     // The same wrapping with the Japanese language id picks a Japanese voice.
-                    mSpVoice.Speak(String.Format(@"<lang langid=""411"">{0}</lang>", pContents), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
+                    mSpVoice.Speak(String.Format(@"<lang langid=""411"">{0}</lang>", SecurityElement.Escape(pContents)), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
                     break;
             }
         }
@@ -575,9 +577,9 @@ namespace WhiteSpeech
             string  orgPath = String.Format(@".\work\{0}.wav", pFileName);
             if (DialogResult.OK == saveFileDialog.ShowDialog())
             {
-                // On OK the work file is moved to the chosen path; the delete that follows then
-                // has nothing to remove.
-                File.Move(orgPath, saveFileDialog.FileName);
+                // On OK the work file is copied over the chosen path, which the dialog may have
+                // asked to overwrite; the delete that follows removes the work file.
+                File.Copy(orgPath, saveFileDialog.FileName, true);
                 // The chosen folder is stored as the next starting directory.
                 Comm.InitVal.AudioPath = Path.GetDirectoryName(saveFileDialog.FileName);
             }

@@ -964,7 +964,7 @@ namespace WhiteSpeech
             saveFileDialog.OverwritePrompt = true;
             if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
             {
-                File.Move(orgPath, saveFileDialog.FileName);
+                File.Copy(orgPath, saveFileDialog.FileName, true);
                 InitVal.TxtExPortPath = Path.GetDirectoryName(saveFileDialog.FileName);
             }
             File.Delete(orgPath);

@@ -178,10 +178,10 @@ namespace WhiteSpeech
             }
             else
                 success = false;
-            new WsResultNotify()
+            using (WsResultNotify wsResultNotify = new WsResultNotify() { DispWords = success ? "Good!" : "Bad!" })
             {
-                DispWords = success ? "Good!" : "Bad!"
-            }.ShowDialog();
+                wsResultNotify.ShowDialog();
+            }
             if (success)
             {
                 this.btnClose.Select();

@@ -54,13 +54,6 @@ namespace WhiteSpeech
         ///  @return 
         private void WsExportClip_Load(object sender, EventArgs e)
         {
-            //  値
-            numUpDwStart.Value = mStartLine;
-            // Start is set first so its ValueChanged moves End's Minimum before End is set. Both
-            // run before the switch raises Maximum, so each must fit the default 100, and EndLine
-            // must not be below StartLine.
-            numUpDwEnd.Value = mEndLine;
-
             //  タイトル
             switch (GlbVal.gStatusList)
             {
@@ -80,6 +73,13 @@ namespace WhiteSpeech
                     numUpDwEnd.Maximum   = 100;
                     break;
             }
+
+            //  値
+            numUpDwStart.Value = mStartLine;
+            // Start is set first so its ValueChanged moves End's Minimum before End is set. Both
+            // run after the switch sets Maximum, so pages up to 200 fit, and EndLine must not be
+            // below StartLine.
+            numUpDwEnd.Value = mEndLine;
 
             //  入力フォーカス
             numUpDwEnd.Select();

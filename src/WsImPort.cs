@@ -380,8 +380,9 @@ namespace WhiteSpeech
             string wkTxt = TransSpace(pWorkText, "\n", "\r", "\t");
 
             // The 。 mark is appended to every piece. Example: "あ。い。" splits into "あ", "い" and "",
-            // which writes "あ。" and "い。" and then stops at "".
-            string[] wkTxtList = wkTxt.Split('。');
+            // which writes "あ。" and "い。" and then stops at "". The space a final line break
+            // leaves is trimmed first, so it does not make a piece of its own.
+            string[] wkTxtList = wkTxt.TrimEnd().Split('。');
             RunSql(wkTxtList, (pQueStrSql, pI, pStartLine) =>
             {
                 pQueStrSql.Enqueue(ComSql.UpdateDocJap(GlbVal.gIndexBook + 1, GlbVal.gIndexPage + 1, pStartLine + pI, wkTxtList[pI].Trim() + "。"));

@@ -328,9 +328,9 @@ namespace WhiteSpeech.Comm {
         public static void ScrollSelMid(DataGridView pDtGdVw, int pSelIndex) {
             int iFtRw = pDtGdVw.Rows.GetFirstRow(DataGridViewElementStates.Displayed);
             int iLsRw = pDtGdVw.Rows.GetLastRow(DataGridViewElementStates.Displayed);
-            // Example: with rows 10 to 20 shown, iShRw is 15, so pSelIndex 40 sets the current
-            // cell to row 25, then to row 55 if it exists.
-            int iShRw = (iFtRw + iLsRw) / 2;
+            // iShRw is half the rows shown. Example: with rows 10 to 20 shown, iShRw is 5, so
+            // pSelIndex 40 sets the current cell to row 35, then to row 45 if it exists.
+            int iShRw = (iLsRw - iFtRw) / 2;
             if (pSelIndex - iShRw >= 0) pDtGdVw.CurrentCell = pDtGdVw[1, pSelIndex - iShRw];
             if (pSelIndex + iShRw < pDtGdVw.Rows.Count) pDtGdVw.CurrentCell = pDtGdVw[1, pSelIndex + iShRw];
         }

@@ -41,8 +41,8 @@ namespace WhiteSpeech.Comm
         {
             // Dividing Delta by the system scroll-line count makes one wheel notch move about one
             // row instead of several. For example, with 3 lines per notch, a delta of 120 becomes
-            // 40. A setting of 0 would cause a divide-by-zero.
-            int scrollLines = SystemInformation.MouseWheelScrollLines /*Up/Down回転量*/;
+            // 40. A setting of 0, or -1 for a screen at a time, divides by 1.
+            int scrollLines = Math.Max(1, SystemInformation.MouseWheelScrollLines) /*Up/Down回転量*/;
             MouseEventArgs newE = new MouseEventArgs(
                                         e.Button,
                                         e.Clicks, 
@@ -59,9 +59,9 @@ namespace WhiteSpeech.Comm
         /// <param name="e">EventArgs</param>
         protected override void OnMouseHover(EventArgs e)
         {
-            // The grid takes focus only when its rows are taller than the visible area, meaning it
-            // can scroll, so that wheel events reach it on hover.
-            if (this.Height < RowTemplate.Height * Rows.Count)
+            // The grid takes focus only when its rows are taller than the visible area below the
+            // column header, meaning it can scroll, so that wheel events reach it on hover.
+            if (this.Height - (ColumnHeadersVisible ? ColumnHeadersHeight : 0) < RowTemplate.Height * Rows.Count)
             {
                 this.Select();
             }
@@ -155,8 +155,8 @@ namespace WhiteSpeech.Comm
         /// <returns>データ</returns>
         public string GetRowData(int pIndex ,string pClumnName)
         {
-            // Throws if the cell value is null; GetSelectedRowData guards against that case.
-            return view.dtGdVw.Rows[pIndex].Cells[pClumnName].Value.ToString();
+            // An empty cell gives an empty string, as in GetSelectedRowData.
+            return Convert.ToString(view.dtGdVw.Rows[pIndex].Cells[pClumnName].Value);
         }
         
         /// <summary>
@@ -189,9 +189,10 @@ namespace WhiteSpeech.Comm
         /// <returns>フィルター</returns>
         public string GetDataValueFilter(string pWhereColumnName ,string pWhereValue,string pGetColumnName)
         {
-            // First throws InvalidOperationException when no row matches. Equals compares the
-            // stored object, so a cell holding an int never equals a string.
-            return view.dtGdVw.Rows.Cast<DataGridViewRow>().First(x => x.Cells[pWhereColumnName].Value.Equals(pWhereValue)).Cells[pGetColumnName].Value.ToString();
+            // Cells are compared as text, so an empty cell or one holding an int can match; with no
+            // matching row the value is an empty string.
+            return view.dtGdVw.Rows.Cast<DataGridViewRow>().Where(x => Convert.ToString(x.Cells[pWhereColumnName].Value) == pWhereValue)
+                       .Select(x => Convert.ToString(x.Cells[pGetColumnName].Value)).FirstOrDefault() ?? string.Empty;
         }
 
         /// <summary>
@@ -272,24 +273,22 @@ namespace WhiteSpeech.Comm
                 case GlbVal._SetIndex.ClearIndex:
                     if (view.dtGdVw.CurrentCell != null) 
                     {
-                        view.dtGdVw.CurrentCell = this.Rows[0].Cells[1];
+                        view.dtGdVw.CurrentCell = view.dtGdVw.Rows[0].Cells[1];
                         view.dtGdVw.Rows[0].Selected = true;
                     }
                     break;
                 case 0:
                     if (view.dtGdVw.CurrentCell != null)
                     {
-                        view.dtGdVw.CurrentCell = this.Rows[0].Cells[1];
+                        view.dtGdVw.CurrentCell = view.dtGdVw.Rows[0].Cells[1];
                         view.dtGdVw.Rows[0].Selected = true;
                     }
                     break;
                 default:
-                    if (view.dtGdVw.CurrentCell != null)
+                    // A row index past the rows of a reloaded, shorter list leaves the selection.
+                    if (view.dtGdVw.CurrentCell != null && pRowIndex < view.dtGdVw.Rows.Count)
                     {
-                        // this.Rows is used to pick the cell, while the assignment goes to
-                        // view.dtGdVw. The two must be the same grid, or setting CurrentCell
-                        // throws.
-                        view.dtGdVw.CurrentCell = this.Rows[pRowIndex].Cells[1];
+                        view.dtGdVw.CurrentCell = view.dtGdVw.Rows[pRowIndex].Cells[1];
                         view.dtGdVw.Rows[pRowIndex].Selected = true;
                     }
                     break;
@@ -453,8 +452,8 @@ namespace WhiteSpeech.Comm
         public void EmitScrollingRowIndex()
         {
             // Skips the restore when nothing was stored, since FirstDisplayedScrollingRowIndex
-            // rejects -1.
-            if (mScrollingRowIndex != GlbVal._SetIndex.ClearIndex) 
+            // rejects -1, and when the reloaded list is shorter than the stored row.
+            if (mScrollingRowIndex != GlbVal._SetIndex.ClearIndex && mScrollingRowIndex < view.dtGdVw.Rows.Count) 
             {
                 this.SetEnsureVisible(mScrollingRowIndex);
             }

@@ -40,6 +40,11 @@ namespace WhiteSpeech.Comm
             // The base button is painted first, then the image is drawn over it, leaving a
             // one-pixel edge.
             base.OnPaint(pEvent);
+            // The bitmap made by the last paint is released before a new one is made.
+            if (mBitmap != null)
+            {
+                mBitmap.Dispose();
+            }
 
             ////==>使用可能の場合
             if (this.Enabled)

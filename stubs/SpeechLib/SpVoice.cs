@@ -25,7 +25,7 @@ namespace SpeechLib
         public int Rate { get; set; }
         /// <summary>SAPIの音量 0..100</summary>
         public int Volume { get; set; } = 100;
-        /// <summary>開いたSpFileStreamなら、発話はそのWAVファイルに追記される</summary>
+        /// <summary>SpFileStreamなら、発話はそのWAVファイルに追記される（閉じていれば出ない）</summary>
         public SpFileStream AudioOutputStream { get; set; }
 
         public int Speak(string pText, SpeechVoiceSpeakFlags pFlags)
@@ -42,7 +42,12 @@ namespace SpeechLib
                 text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", " ")).Trim();
             }
 
-            bool toFile = AudioOutputStream != null && AudioOutputStream.IsOpen;
+            if (AudioOutputStream != null && !AudioOutputStream.IsOpen)
+            {
+                // 閉じたストリームへの発話はどこにも出ない
+                return 0;
+            }
+            bool toFile = AudioOutputStream != null;
             ProcessStartInfo info = new ProcessStartInfo("espeak-ng",
                 string.Format("--stdin -v {0} -s {1} -a {2}{3}", voice, 175 + Rate * 10, Volume, toFile ? " --stdout" : string.Empty));
             info.UseShellExecute = false;

@@ -162,6 +162,11 @@ namespace WhiteSpeech.Tests
                 Assert.Equal(new[] { "01", "02", "03" }, new[] { app.Cell(0, 0), app.Cell(0, 2), app.Cell(0, 4) });
                 Assert.Equal("J2", app.Cell(2, 4));
 
+                TestApp.Ui(app.Main.dtGdVw.ClearSelection);   // line 2 stays the current row
+                app.Press(Keys.Insert);
+                Assert.Equal(new[] { "/", "E2/J2" }, new[] { Line(1, 3), Line(1, 4) });
+                Assert.Equal(0, app.SelRow);
+
                 app.Press(Keys.Back);
                 DbAc.ExecuteNonQuery(ComSql.UpdatePageTitle(1, 1, "One"));
                 DbAc.ExecuteNonQuery(ComSql.UpdatePageTitle(1, 200, "Last"));
@@ -205,6 +210,10 @@ namespace WhiteSpeech.Tests
                 Assert.Equal(new[] { "E3", "Page one", "First" },
                              new[] { ComSql.GetDocEng(3, 1, 3), ComSql.GetPageTitle(3, 1), ComSql.GetBookTitle(3) });
                 Assert.Equal(2, app.SelRow);
+
+                app.Press(Keys.Control | Keys.C);
+                app.Press(Keys.Control | Keys.V, Yes);   // the same book
+                Assert.Equal(new[] { "E3", "Page one" }, new[] { ComSql.GetDocEng(3, 1, 3), ComSql.GetPageTitle(3, 1) });
             }
         }
 

@@ -71,6 +71,29 @@ namespace WhiteSpeech.Tests
         }
 
         [Fact]
+        public void WithNoRowSelectedTheListsGoDownAndBackToTheFirstRow()
+        {
+            using (TestApp app = new TestApp())
+            {
+                app.Select(2);
+                TestApp.Ui(app.Main.dtGdVw.ClearSelection);
+                app.Press(Keys.Enter);
+                Assert.Equal(2, GlbVal.gIndexBook);
+                app.Select(4);
+                TestApp.Ui(app.Main.dtGdVw.ClearSelection);
+                app.Press(Keys.Enter);
+                Assert.Equal(4, GlbVal.gIndexPage);
+
+                app.Press(Keys.Back);
+                Assert.Equal(GlbVal.StatusList.PAGE, GlbVal.gStatusList);
+                Assert.Equal(0, app.SelRow);
+                app.Press(Keys.Back);
+                Assert.Equal(GlbVal.StatusList.BOOK, GlbVal.gStatusList);
+                Assert.Equal(0, app.SelRow);
+            }
+        }
+
+        [Fact]
         public void DisplayModesShowLinesInTheirLanguageAndOrder()
         {
             using (TestApp app = new TestApp())

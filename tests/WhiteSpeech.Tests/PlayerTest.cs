@@ -184,14 +184,35 @@ namespace WhiteSpeech.Tests
                 OpenFirstPage(app, "One.");
                 InitVal.AudioPath = app.Dir;   // from an earlier save; else Mono's dialog starts in a missing folder and refuses to save
                 string music = Directory.CreateDirectory(Path.Combine(app.Dir, "music")).FullName;
-                app.Click(app.Main.btnImgRec, TestApp.FileAnswer(Path.Combine(music, "one.wav")));
-                app.WaitFor(() => File.Exists(Path.Combine(music, "one.wav")));
+                File.WriteAllText(Path.Combine(music, "one.wav"), "old");
+                app.Click(app.Main.btnImgRec, TestApp.SaveOverAnswer(Path.Combine(music, "one.wav")));
+                app.WaitFor(() => File.ReadAllText(Path.Combine(music, "one.wav")).StartsWith("RIFF"));
                 Assert.Equal(music, InitVal.AudioPath);
+                Assert.Empty(Directory.GetFiles(Path.Combine(app.Dir, "work")));
 
                 bool asked = false;
                 app.Click(app.Main.btnImgRec, form => { asked = true; form.Close(); return true; });
                 app.WaitFor(() => asked && app.Main.btnImgPlay.Enabled);
                 Assert.Equal(music, InitVal.AudioPath);
+            }
+        }
+
+        [Fact]
+        public void AfterARecordingPlaySpeaksAloudAgain()
+        {
+            using (TestApp app = new TestApp())
+            {
+                string log = FakeSpeech(app, "0");
+                OpenFirstPage(app, "One.");
+                bool asked = false;
+                app.Click(app.Main.btnImgRec, form => { asked = true; form.Close(); return true; });
+                app.WaitFor(() => asked && app.Main.btnImgPlay.Enabled);
+                Assert.Contains("--stdout", File.ReadAllText(log));
+
+                File.WriteAllText(log, string.Empty);
+                app.Click(app.Main.btnImgPlay);
+                app.WaitFor(() => app.Main.btnImgRec.Enabled);
+                Assert.Equal(new[] { "--stdin -v en -s 175 -a 50 One." }, File.ReadAllLines(log));
             }
         }
 

@@ -246,6 +246,17 @@ namespace WhiteSpeech.Tests
         }
 
         [Fact]
+        public void JapanesePeriodImportOfTextEndingInALineBreakWritesNoExtraLine()
+        {
+            using (TestApp app = new TestApp("JAP"))
+            {
+                OpenPage(app, 1, 1);
+                ImportClip(app, "あ。い。\r\n", "Period");
+                Assert.Equal(new[] { "あ。", "い。", "" }, new[] { 1, 2, 3 }.Select(x => ComSql.GetDocJap(1, 1, x)).ToArray());
+            }
+        }
+
+        [Fact]
         public void ExportOfPagesIsShiftJisTextThatImportReadsBack()
         {
             using (TestApp app = new TestApp("EJ"))
@@ -255,14 +266,15 @@ namespace WhiteSpeech.Tests
                 DbAc.ExecuteNonQuery(ComSql.UpdateDocEngJap(1, 2, 2, "Two.", "二つ。"));
                 app.Press(Keys.Enter);
                 string saved = Path.Combine(app.Dir, "export.txt");
+                File.WriteAllText(saved, "old");
                 app.Menu("Menu_File_Export", form =>
                 {
                     TestApp.Find<NumericUpDown>(form, "numUpDwStart").Value = 2;
                     TestApp.Find<NumericUpDown>(form, "numUpDwEnd").Value = 2;
-                    TestApp.OnDialog(TestApp.FileAnswer(saved));
+                    TestApp.OnDialog(TestApp.SaveOverAnswer(saved));
                     return TestApp.Answer("O K")(form);
                 });
-                app.WaitFor(() => File.Exists(saved));
+                app.WaitFor(() => File.ReadAllText(saved) != "old");
                 string[] lines = File.ReadAllLines(saved, Encoding.GetEncoding("shift_jis"));
                 Assert.Equal(201, lines.Length);
                 Assert.Equal(new[] { ComCst.PageTitle + "二ページ", "It's one.", "一つ。", "Two.", "二つ。", "" }, lines.Take(6));

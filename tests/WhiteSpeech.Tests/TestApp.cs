@@ -172,6 +172,17 @@ namespace WhiteSpeech.Tests
             };
         }
 
+        /// <summary>A save dialog's answer over an existing file: pPath saved, and OK to overwrite it.</summary>
+        public static Func<Form, bool> SaveOverAnswer(string pPath)
+        {
+            return form =>
+            {
+                if (!AllControls(form).OfType<ComboBox>().Any()) return false;
+                OnDialog(Answer("OK"));
+                return FileAnswer(pPath)(form);
+            };
+        }
+
         public static T Find<T>(Form pForm, string pName) where T : Control
         {
             return AllControls(pForm).OfType<T>().First(x => x.Name == pName);

@@ -190,7 +190,7 @@ namespace WhiteSpeech
             mAudioFileName = string.Format("ws_{0}", mAudioFileName);
             // Writes into the work folder under the current directory; the file is moved or
             // deleted when recording ends.
-            mObjFstrm.Open(string.Format(@".\work\{0}.wav", mAudioFileName), SpeechLib.SpeechStreamFileMode.SSFMCreateForWrite, false);
+            mObjFstrm.Open(string.Format(Comm.ComCst.Path.Audio, mAudioFileName), SpeechLib.SpeechStreamFileMode.SSFMCreateForWrite, false);
             mSpVoice.AudioOutputStream = mObjFstrm;
             PlayStart();
         }
@@ -375,8 +375,8 @@ namespace WhiteSpeech
 
             int lastIndex = 0;
 
-            // Pages run up to an upper bound of 200, and row iNo is read as page iNo+1.
-            for (int iNo = startIndex; iNo < 200; iNo++)
+            // Pages run up to the last page of a book, and row iNo is read as page iNo+1.
+            for (int iNo = startIndex; iNo < Comm.ComCst.CountMaxPage; iNo++)
             {
                 Comm.ComFnc.CrossThread(mView.dtGdVw, () =>
                 {
@@ -546,11 +546,11 @@ namespace WhiteSpeech
             {
                 case Comm.GlbVal.PlayLang.ENGLISH:
                     // The text is escaped and wrapped in SAPI XML with the English language id.
-                    mSpVoice.Speak(String.Format(@"<lang langid=""409"">{0}</lang>", SecurityElement.Escape(pContents)), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
+                    mSpVoice.Speak(String.Format(Comm.SApiXml.LangEng, SecurityElement.Escape(pContents)), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
                     break;
                 case Comm.GlbVal.PlayLang.JAPAN:
                     // The same wrapping with the Japanese language id picks a Japanese voice.
-                    mSpVoice.Speak(String.Format(@"<lang langid=""411"">{0}</lang>", SecurityElement.Escape(pContents)), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
+                    mSpVoice.Speak(String.Format(Comm.SApiXml.LangJap, SecurityElement.Escape(pContents)), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
                     break;
             }
         }
@@ -574,7 +574,7 @@ namespace WhiteSpeech
             saveFileDialog.OverwritePrompt = true;
             saveFileDialog.CheckPathExists = true;
 
-            string  orgPath = String.Format(@".\work\{0}.wav", pFileName);
+            string  orgPath = String.Format(Comm.ComCst.Path.Audio, pFileName);
             if (DialogResult.OK == saveFileDialog.ShowDialog())
             {
                 // On OK the work file is copied over the chosen path, which the dialog may have

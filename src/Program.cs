@@ -16,7 +16,7 @@ namespace WhiteSpeech
             // and exits.
             if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1)
             {
-                MessageBox.Show("２重起動は出来ません!", "通知", MessageBoxButtons.OK);
+                MessageBox.Show("２重起動は出来ません!", Comm.ComMsg.Notify, MessageBoxButtons.OK);
                 return;
             }
 

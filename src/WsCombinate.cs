@@ -15,8 +15,7 @@ namespace WhiteSpeech
     {
         public const string mStrSelPnl = "パネルを";
         /// <summary>
-        /// Number of word tiles. mBtnAns and the literal 28 in the loops below must stay equal to
-        /// it.
+        /// Number of word tiles.
         /// </summary>
         private const int mButtonCount = 28;
         private PlayBtnActive mPlayBtnActive;
@@ -25,7 +24,7 @@ namespace WhiteSpeech
         private Player mPlayer = new Player();
         private string mTxtJap = string.Empty;
         private string mTxtEng = string.Empty;
-        private Button[] mBtnAns = new Button[28];
+        private Button[] mBtnAns = new Button[mButtonCount];
         /// <summary>
         /// The reference tokens, filled only by GetCountWords. Grading and the tiles both come from
         /// this list, not from TxtEng.
@@ -178,7 +177,7 @@ namespace WhiteSpeech
             }
             else
                 success = false;
-            using (WsResultNotify wsResultNotify = new WsResultNotify() { DispWords = success ? "Good!" : "Bad!" })
+            using (WsResultNotify wsResultNotify = new WsResultNotify() { DispWords = success ? ComMsg.CheckGood : ComMsg.CheckBad })
             {
                 wsResultNotify.ShowDialog();
             }
@@ -243,7 +242,7 @@ namespace WhiteSpeech
         /// </summary>
         private void MakeSelectButton()
         {
-            for (int index = 0; index < 28; ++index)
+            for (int index = 0; index < mButtonCount; ++index)
                 this.mBtnAns[index].Visible = false;
             Random random = new Random(Environment.TickCount);
             List<int> intList = new List<int>();
@@ -251,7 +250,7 @@ namespace WhiteSpeech
             {
                 int index2;
                 // Redraws until it finds a slot that is not yet used.
-                for (index2 = random.Next(28); intList.Contains(index2); index2 = random.Next(28))
+                for (index2 = random.Next(mButtonCount); intList.Contains(index2); index2 = random.Next(mButtonCount))
                     ;
                 this.mBtnAns[index2].Visible = true;
                 this.mBtnAns[index2].Text = this.mTextQues[index1];
@@ -261,7 +260,7 @@ namespace WhiteSpeech
 
         private void FocusSelButton()
         {
-            for (int index = 0; index < 28; ++index)
+            for (int index = 0; index < mButtonCount; ++index)
             {
                 if (this.mBtnAns[index].Visible)
                 {
@@ -520,7 +519,7 @@ namespace WhiteSpeech
             this.btnCheck.Visible = this.mTextQues.Count == this.mLinkWord.Count;
             if (!this.btnCheck.Visible)
             {
-                for (int index = 0; index < 28; ++index)
+                for (int index = 0; index < mButtonCount; ++index)
                 {
                     if (this.mBtnAns[index].Visible && this.mBtnAns[index].BackColor == SystemColors.Control)
                     {

@@ -26,7 +26,7 @@ namespace WhiteSpeech
         /// 変数
         /////////////////////////////////////////
         private int mStartLine = 1;
-        private int mEndLine = 100;
+        private int mEndLine = ComCst.CountMaxDoc;
 
         private IContainer components;
         private Button btnCancel;
@@ -62,15 +62,15 @@ namespace WhiteSpeech
                     this.Text            = "Page Export";
                     labStartLine.Text    = "StartPage";
                     labEndLine.Text      = "EndPage";
-                    numUpDwStart.Maximum = 200;
-                    numUpDwEnd.Maximum   = 200;
+                    numUpDwStart.Maximum = ComCst.CountMaxPage;
+                    numUpDwEnd.Maximum   = ComCst.CountMaxPage;
                     break;
                 case GlbVal.StatusList.DOC :
                     this.Text            = "Document Export";
                     labStartLine.Text    = "StartLine";
                     labEndLine.Text      = "EndLine";
-                    numUpDwStart.Maximum = 100;
-                    numUpDwEnd.Maximum   = 100;
+                    numUpDwStart.Maximum = ComCst.CountMaxDoc;
+                    numUpDwEnd.Maximum   = ComCst.CountMaxDoc;
                     break;
             }
 

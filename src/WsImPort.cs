@@ -310,7 +310,7 @@ namespace WhiteSpeech
             for (int i = 0; i < wkLstSplit3.Count; i++)
             {
                 // 開始行が100を超えるか空文字列なら終了する
-                if (mSelLine > 100 || wkLstSplit3[i] == string.Empty)
+                if (mSelLine > ComCst.CountMaxDoc || wkLstSplit3[i] == string.Empty)
                 {
                     break;
                 }
@@ -467,7 +467,7 @@ namespace WhiteSpeech
             for (int i = 0; i < pWorkTxtList.Length; i++)
             {
                 // 開始行が100を超えるか空文字列なら終了する
-                if (mSelLine > 100 || pWorkTxtList[i] == string.Empty)
+                if (mSelLine > ComCst.CountMaxDoc || pWorkTxtList[i] == string.Empty)
                 {
                     break;
                 }

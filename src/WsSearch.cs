@@ -50,16 +50,16 @@ namespace WhiteSpeech {
       // 砂時計カーソル
       Cursor.Current = Cursors.WaitCursor;
       // 検索件数カウント
-      int tCnt = tSearch.WorkSearchCount(tTargetChars, ComFnc.IsEnglish(tTargetChars) ? "E" : "J");
+      int tCnt = tSearch.WorkSearchCount(tTargetChars, ComFnc.IsEnglish(tTargetChars) ? GlbVal._EJ.E : GlbVal._EJ.J);
       // 通常カーソル
       Cursor.Current = Cursors.Default;
 
       // 回答は０件
       if (tCnt <= 0) {
-        CenterMsgBox.Show(this, "検索文字列は存在しません。", "通知", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        CenterMsgBox.Show(this, ComMsg.SearchNone, ComMsg.Notify, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
       // 回答は500件未満
-      } else if (tCnt < 500) {
+      } else if (tCnt < ComCst.SearchMax) {
         // 進捗状況バー
         WsProgBar tProgBar = null;
         // A progress bar exists only in PAGE status, so tEnd checks it for null.
@@ -94,9 +94,7 @@ namespace WhiteSpeech {
 
       // 回答は500件以上
       } else {
-        // Keep this in step with the 500 limit above.
-        int tGetCnt = 500;
-        CenterMsgBox.Show(this, $"検索件数が{tGetCnt}件を超えています。\n絞り込み条件を追加してください。", "通知", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        CenterMsgBox.Show(this, string.Format(ComMsg.OverSearch, ComCst.SearchMax), ComMsg.Notify, MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
 
       // Runs before the async load finishes. btnGoTo is enabled only in tEnd, and only when rows
@@ -210,23 +208,23 @@ namespace WhiteSpeech {
       } else if (GlbVal.gStatusContents == GlbVal.StatusContents.JAPAN) {
         tOne = tLine - 1;
       } else if (GlbVal.gStatusContents == GlbVal.StatusContents.EJ) {
-        if (tRet == "E" && !pIsEnglish) { // 対訳対応
+        if (tRet == GlbVal._EJ.E && !pIsEnglish) { // 対訳対応
           tOne = (2 * tLine) - 1;
-        } else if (tRet == "J" && pIsEnglish) { // 対訳対応
+        } else if (tRet == GlbVal._EJ.J && pIsEnglish) { // 対訳対応
           tOne = 2 * tLine;
-        } else if (tRet == "E") {
+        } else if (tRet == GlbVal._EJ.E) {
           tOne = (2 * tLine) - 2;
-        } else if (tRet == "J") {
+        } else if (tRet == GlbVal._EJ.J) {
           tOne = (2 * tLine) - 1;
         } 
       } else if (GlbVal.gStatusContents == GlbVal.StatusContents.JE) {
-        if (tRet == "J" && pIsEnglish) { // 対訳対応
+        if (tRet == GlbVal._EJ.J && pIsEnglish) { // 対訳対応
           tOne = 2 * tLine;
-        } else if (tRet == "E" && !pIsEnglish) { // 対訳対応
+        } else if (tRet == GlbVal._EJ.E && !pIsEnglish) { // 対訳対応
           tOne = 2 * tLine;
-        } else if (tRet == "E") {
+        } else if (tRet == GlbVal._EJ.E) {
           tOne = (2 * tLine) - 1;
-        } else if (tRet == "J") {
+        } else if (tRet == GlbVal._EJ.J) {
           tOne = (2 * tLine) - 2;
         } 
       }

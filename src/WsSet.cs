@@ -11,11 +11,11 @@ namespace WhiteSpeech {
 
     private void WsSet_Load(object sender, EventArgs e) {
       TblInit _TblInit = new TblInit();
-      InitVal.PlayVolume = _TblInit.GetItemInt("WsSet_PlayVolume");
-      InitVal.PlaySpeed = _TblInit.GetItemInt("WsSet_PlaySpeed");
-      InitVal.RepeatEng = _TblInit.GetItemInt("WsSet_RepeatEng");
-      InitVal.RepeatJap = _TblInit.GetItemInt("WsSet_RepeatJap");
-      InitVal.RepeatWord = _TblInit.GetItemInt("WsSet_RepeatWord");
+      InitVal.PlayVolume = _TblInit.GetItemInt(TblInit.WsSet.PlayVolume);
+      InitVal.PlaySpeed = _TblInit.GetItemInt(TblInit.WsSet.PlaySpeed);
+      InitVal.RepeatEng = _TblInit.GetItemInt(TblInit.WsSet.RepeatEng);
+      InitVal.RepeatJap = _TblInit.GetItemInt(TblInit.WsSet.RepeatJap);
+      InitVal.RepeatWord = _TblInit.GetItemInt(TblInit.WsSet.RepeatWord);
       trkBarVolume.Value = InitVal.PlayVolume;
       trkBarSpeed.Value = InitVal.PlaySpeed;
       cmbBoxRepeatEng.SelectedIndex = InitVal.RepeatEng;
@@ -37,11 +37,11 @@ namespace WhiteSpeech {
       InitVal.RepeatWord = cmbBoxRepeatWord.SelectedIndex;
 
       TblInit _TblInit = new TblInit();
-      _TblInit.SetItem("WsSet_PlayVolume", InitVal.PlayVolume.ToString ());
-      _TblInit.SetItem("WsSet_PlaySpeed", InitVal.PlaySpeed.ToString());
-      _TblInit.SetItem("WsSet_RepeatEng", InitVal.RepeatEng.ToString());
-      _TblInit.SetItem("WsSet_RepeatJap", InitVal.RepeatJap.ToString());
-      _TblInit.SetItem("WsSet_RepeatWord", InitVal.RepeatWord.ToString());
+      _TblInit.SetItem(TblInit.WsSet.PlayVolume, InitVal.PlayVolume.ToString ());
+      _TblInit.SetItem(TblInit.WsSet.PlaySpeed, InitVal.PlaySpeed.ToString());
+      _TblInit.SetItem(TblInit.WsSet.RepeatEng, InitVal.RepeatEng.ToString());
+      _TblInit.SetItem(TblInit.WsSet.RepeatJap, InitVal.RepeatJap.ToString());
+      _TblInit.SetItem(TblInit.WsSet.RepeatWord, InitVal.RepeatWord.ToString());
 
       Close();
     }

@@ -28,7 +28,7 @@ namespace WhiteSpeech.Comm
                 using (SQLiteCommand command = new SQLiteCommand())
                 {
                     ////==> データベース
-                    connection.ConnectionString = @"Data Source=.\mdb\wsdb.db";
+                    connection.ConnectionString = ComCst.DataBase.conStr;
 
                     using (SQLiteDataAdapter _reDA = new SQLiteDataAdapter())
                     {
@@ -71,7 +71,7 @@ namespace WhiteSpeech.Comm
                 SQLiteConnection connection = new SQLiteConnection();
                 // Each call opens its own connection and runs one statement in its own
                 // transaction.
-                connection.ConnectionString = @"Data Source=.\mdb\wsdb.db";
+                connection.ConnectionString = ComCst.DataBase.conStr;
                 connection.Open();
                 ////==> トランザクション
                 SQLiteTransaction transaction = connection.BeginTransaction(IsolationLevel.ReadCommitted);
@@ -115,7 +115,7 @@ namespace WhiteSpeech.Comm
             bool _Status = true;
 
             ////
-            using (SQLiteConnection _ent = new SQLiteConnection(@"Data Source=.\mdb\wsdb.db"))
+            using (SQLiteConnection _ent = new SQLiteConnection(ComCst.DataBase.conStr))
             {
                 ////==> Connection & Command作成
                 SQLiteCommand _com = _ent.CreateCommand();
@@ -177,7 +177,7 @@ namespace WhiteSpeech.Comm
             ////==> Delegateで処理実行
             ComFnc.ThreadStart(pForm, () =>
             {
-                using (SQLiteConnection _ent = new SQLiteConnection(@"Data Source=.\mdb\wsdb.db"))
+                using (SQLiteConnection _ent = new SQLiteConnection(ComCst.DataBase.conStr))
                 {
 
                     ////==> Connection & Command作成

@@ -302,9 +302,9 @@ namespace WhiteSpeech.Comm
                 case GlbVal.StatusList.BOOK:
                     // Books are scanned from 1 to 20 and pages from 1 to 200, so one count makes
                     // 4000 queries. Books or pages past these bounds are never searched.
-                    for (int b = 1; b <= 20; b++) 
+                    for (int b = 1; b <= ComCst.CountMaxBook; b++) 
                     {
-                        for (int p = 1; p <= 200; p++) 
+                        for (int p = 1; p <= ComCst.CountMaxPage; p++) 
                         {
                             ret += func(b, p, pSearchKey);
                         }
@@ -312,7 +312,7 @@ namespace WhiteSpeech.Comm
                     break;
                 //P     ページ
                 case GlbVal.StatusList.PAGE:
-                    for (int p = 1; p <= 200; p++)
+                    for (int p = 1; p <= ComCst.CountMaxPage; p++)
                     {
                         ret += func(book, p, pSearchKey);
                     }
@@ -362,9 +362,9 @@ namespace WhiteSpeech.Comm
             switch (GlbVal.gStatusList)
             {
                 case GlbVal.StatusList.BOOK:
-                    for (int b = 1; b <= 20; b++)
+                    for (int b = 1; b <= ComCst.CountMaxBook; b++)
                     {
-                        for (int p = 1; p <= 200; p++)
+                        for (int p = 1; p <= ComCst.CountMaxPage; p++)
                         {
                             // BOOK mode does not move the progress bar, even though it runs 4000
                             // queries.
@@ -380,7 +380,7 @@ namespace WhiteSpeech.Comm
                     break;
                 //P     ページ
                 case GlbVal.StatusList.PAGE:
-                    for (int i = 1; i <= 200; i++)
+                    for (int i = 1; i <= ComCst.CountMaxPage; i++)
                     {
                         if (mProgBar != null)
                         {

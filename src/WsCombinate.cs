@@ -509,11 +509,10 @@ namespace WhiteSpeech
 
         private void SelectWord(Button pButton)
         {
-            Button pbtnAns = pButton;
-            this.mLinkWord.Add(pbtnAns);
+            this.mLinkWord.Add(pButton);
             this.labEng.Text = this.labEng.Text + " " + this.mLinkWord[this.mLinkWord.Count - 1].Text;
-            pbtnAns.BackColor = SystemColors.ControlDark;
-            pbtnAns.Enabled = false;
+            pButton.BackColor = SystemColors.ControlDark;
+            pButton.Enabled = false;
             // Check is offered only once as many tiles have been picked as there are reference
             // tokens. Until then, focus jumps to the first free tile.
             this.btnCheck.Visible = this.mTextQues.Count == this.mLinkWord.Count;

@@ -229,7 +229,7 @@ namespace WhiteSpeech
                 string strClip = Clipboard.GetText();
                 // The read-only text box is the only source the import uses, so the user gets
                 // exactly what is shown.
-                txtBoxDisp.Text = (strClip);
+                txtBoxDisp.Text = strClip;
                 btnDone.Enabled = true;
                 return;
             }

@@ -24,8 +24,7 @@ namespace WhiteSpeech.Comm {
         // 例外情報
         //-----------------------------------------------------------------------
         public static void ExcepMsg(Exception pEx) {
-            string msg = null;
-            msg = " ───────────────────────────────────";
+            string msg = " ───────────────────────────────────";
 
             string st = null;
             // pEx must have been thrown, because StackTrace is null otherwise and Split throws.
@@ -92,7 +91,7 @@ namespace WhiteSpeech.Comm {
                     if (pTarget.IsDisposed == false) {
                         if (pFunc != null) {
                             try {
-                                pTarget.Invoke(new Action(pFunc));
+                                pTarget.Invoke(pFunc);
                             } catch {
                             }
                         }
@@ -265,8 +264,8 @@ namespace WhiteSpeech.Comm {
                     hitCnt++;
                 }
             }
-            // The double casts avoid integer division, which would turn 3/5 into 0.
-            return ((double)hitCnt / (double)txt.Length) >= pParcent;
+            // The cast avoids integer division, which would turn 3/5 into 0.
+            return ((double)hitCnt / txt.Length) >= pParcent;
         }
 
         //--------------------------------------------

@@ -120,10 +120,9 @@ namespace WhiteSpeech.Comm
             SetFormat();
 
             ////==> テーブルデータを１件ずつ登録
-            DataTable _DTbl = new DataTable();
             // An unknown screen name gives an empty table, so the grid shows only its columns and
             // no rows.
-            _DTbl = MakeExplain(pScreen);
+            DataTable _DTbl = MakeExplain(pScreen);
 
             ////==> データを登録
             Dictionary<string, object> _Record = new Dictionary<string, object>();

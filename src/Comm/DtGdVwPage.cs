@@ -68,10 +68,9 @@ namespace WhiteSpeech.Comm
             SetFormat();
 
             ////==> テーブルデータを１件ずつ登録
-            DataTable _DTbl = new DataTable();
             // gIndexBook counts from 0 and the stored book number from 1, so index 0 asks for book
             // 1.
-            _DTbl = ComSql.GetPage(GlbVal.gIndexBook + 1);
+            DataTable _DTbl = ComSql.GetPage(GlbVal.gIndexBook + 1);
 
             ////==> データを登録
             Dictionary<string, object> _Record = new Dictionary<string, object>();

@@ -56,10 +56,7 @@ namespace WhiteSpeech.Comm
                     // set.
                     mImgBtn = mImgWorking;
                     mBitmap = new Bitmap(mImgBtn);
-                    using (Pen _onPen = new Pen(Color.Black, 1))
-                    {
-                        pEvent.Graphics.DrawImage(mBitmap, 1, 1, this.Width - 2, this.Height - 2);
-                    }
+                    pEvent.Graphics.DrawImage(mBitmap, 1, 1, this.Width - 2, this.Height - 2);
                 }
                 /// Not Working
                 else

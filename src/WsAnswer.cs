@@ -55,7 +55,7 @@ namespace WhiteSpeech
         /// </summary>
         ///  @param
         ///  @return 
-        private void WsDispWords_Load(object sender, EventArgs e)
+        private void WsAnswer_Load(object sender, EventArgs e)
         {
             //  発音
             labWordEng.Text = mWordEng;
@@ -214,7 +214,7 @@ namespace WhiteSpeech
             this.Margin = new Padding(3, 4, 3, 4);
             this.Name = "WsAnswer";
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Load += new EventHandler(this.WsDispWords_Load);
+            this.Load += new EventHandler(this.WsAnswer_Load);
             this.KeyDown += new KeyEventHandler(this.WsAnswer_KeyDown);
             this.pnlForm.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -245,16 +245,16 @@ namespace WhiteSpeech
             for (int index = 0; index < mButtonCount; ++index)
                 this.mBtnAns[index].Visible = false;
             Random random = new Random(Environment.TickCount);
-            List<int> intList = new List<int>();
-            for (int index1 = 0; index1 < this.mTextQues.Count; ++index1)
+            List<int> usedSlots = new List<int>();
+            for (int wordIndex = 0; wordIndex < this.mTextQues.Count; ++wordIndex)
             {
-                int index2;
+                int slot;
                 // Redraws until it finds a slot that is not yet used.
-                for (index2 = random.Next(mButtonCount); intList.Contains(index2); index2 = random.Next(mButtonCount))
+                for (slot = random.Next(mButtonCount); usedSlots.Contains(slot); slot = random.Next(mButtonCount))
                     ;
-                this.mBtnAns[index2].Visible = true;
-                this.mBtnAns[index2].Text = this.mTextQues[index1];
-                intList.Add(index2);
+                this.mBtnAns[slot].Visible = true;
+                this.mBtnAns[slot].Text = this.mTextQues[wordIndex];
+                usedSlots.Add(slot);
             }
         }
 
@@ -433,17 +433,17 @@ namespace WhiteSpeech
         /// </summary>
         private bool SelectButton(char pFSmall, char pFLarge)
         {
-            int num1 = 0;
-            bool flag = false;
+            int selIndex = 0;
+            bool found = false;
             for (int index = 0; index < this.mBtnAns.Length; ++index)
             {
                 if (this.mBtnAns[index].Visible && this.mBtnAns[index].Focused)
                 {
-                    num1 = index;
+                    selIndex = index;
                     break;
                 }
             }
-            for (int index = num1 + 1; index < this.mBtnAns.Length; ++index)
+            for (int index = selIndex + 1; index < this.mBtnAns.Length; ++index)
             {
                 // BackColor is the picked/unpicked flag: Control means available, ControlDark
                 // means used. A tile that was never picked must report SystemColors.Control, or it
@@ -454,32 +454,32 @@ namespace WhiteSpeech
                     char ch = this.mBtnAns[index].Text.Substring(0, 1)[0];
                     if (ch == pFSmall || ch == pFLarge)
                     {
-                        num1 = index;
-                        flag = true;
+                        selIndex = index;
+                        found = true;
                         break;
                     }
                 }
             }
-            if (!flag)
+            if (!found)
             {
-                // The wrap includes num1 itself. A lone matching tile that already has focus is
-                // therefore found again.
-                for (int index = 0; index < num1 + 1; ++index)
+                // The wrap includes selIndex itself. A lone matching tile that already has focus
+                // is therefore found again.
+                for (int index = 0; index < selIndex + 1; ++index)
                 {
                     if (this.mBtnAns[index].Visible && this.mBtnAns[index].BackColor == SystemColors.Control)
                     {
                         char ch = this.mBtnAns[index].Text.Substring(0, 1)[0];
                         if (ch == pFSmall || ch == pFLarge)
                         {
-                            num1 = index;
-                            flag = true;
+                            selIndex = index;
+                            found = true;
                             break;
                         }
                     }
                 }
             }
-            this.mBtnAns[num1].Select();
-            return flag;
+            this.mBtnAns[selIndex].Select();
+            return found;
         }
 
         /// <summary>
@@ -533,12 +533,12 @@ namespace WhiteSpeech
 
         private void BackSelWord()
         {
-            int num = this.mLinkWord.Count - 1;
+            int lastIndex = this.mLinkWord.Count - 1;
             this.labEng.Text = string.Empty;
-            for (int index = 0; index < num; ++index)
+            for (int index = 0; index < lastIndex; ++index)
                 this.labEng.Text = this.labEng.Text + " " + this.mLinkWord[index].Text;
-            if (num >= 0)
-                this.BtnActive(num);
+            if (lastIndex >= 0)
+                this.BtnActive(lastIndex);
             // Any change to the built sentence hides Check and Play again until it is complete and
             // checked.
             this.btnCheck.Visible = false;

@@ -52,7 +52,7 @@ namespace WhiteSpeech
         /// </summary>
         ///  @param
         ///  @return 
-        private void WsExportClip_Load(object sender, EventArgs e)
+        private void WsExport_Load(object sender, EventArgs e)
         {
             //  タイトル
             switch (GlbVal.gStatusList)
@@ -299,7 +299,7 @@ namespace WhiteSpeech
             this.Margin = new Padding(3, 4, 3, 4);
             this.Name = "WsExport";
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Load += new EventHandler(this.WsExportClip_Load);
+            this.Load += new EventHandler(this.WsExport_Load);
             ((ISupportInitialize)(this.numUpDwEnd)).EndInit();
             ((ISupportInitialize)(this.numUpDwStart)).EndInit();
             this.grpBoxKind.ResumeLayout(false);

@@ -78,7 +78,7 @@ namespace WhiteSpeech
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
         /// <param name="e">イベント情報</param>
-        private void WsInOutPort_Load(object sender, EventArgs e)
+        private void WsImPort_Load(object sender, EventArgs e)
         {
             if (mTypeIn == TypeIn.CLIP)
             {
@@ -659,7 +659,7 @@ namespace WhiteSpeech
             this.Name = "WsImPort";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Import";
-            this.Load += new EventHandler(this.WsInOutPort_Load);
+            this.Load += new EventHandler(this.WsImPort_Load);
             this.grpBoxSelect.ResumeLayout(false);
             this.grpBoxSelect.PerformLayout();
             this.ResumeLayout(false);

@@ -190,7 +190,7 @@ namespace WhiteSpeech {
       int tBook = int.Parse(tRow.Cells["Book"].Value.ToString());
       int tPage = int.Parse(tRow.Cells["Page"].Value.ToString());
       int tLine = int.Parse(tRow.Cells["Line"].Value.ToString());
-      string tRet = tRow.Cells["Kind"].Value.ToString(); 
+      string tKind = tRow.Cells["Kind"].Value.ToString(); 
 
       // 元境本文のページに移動
       this.mView.GoToDocSel(tBook, tPage);
@@ -202,42 +202,42 @@ namespace WhiteSpeech {
       int tHfDisp = (tStDisp + tEdDisp) / 2; // 現在表示行数の中央
 
       // パラグラフモードの制御
-      int tOne = 0;
+      int tSelIndex = 0;
       if (GlbVal.gStatusContents == GlbVal.StatusContents.ENGLISH) {
-        tOne = tLine - 1;
+        tSelIndex = tLine - 1;
       } else if (GlbVal.gStatusContents == GlbVal.StatusContents.JAPAN) {
-        tOne = tLine - 1;
+        tSelIndex = tLine - 1;
       } else if (GlbVal.gStatusContents == GlbVal.StatusContents.EJ) {
-        if (tRet == GlbVal._EJ.E && !pIsEnglish) { // 対訳対応
-          tOne = (2 * tLine) - 1;
-        } else if (tRet == GlbVal._EJ.J && pIsEnglish) { // 対訳対応
-          tOne = 2 * tLine;
-        } else if (tRet == GlbVal._EJ.E) {
-          tOne = (2 * tLine) - 2;
-        } else if (tRet == GlbVal._EJ.J) {
-          tOne = (2 * tLine) - 1;
+        if (tKind == GlbVal._EJ.E && !pIsEnglish) { // 対訳対応
+          tSelIndex = (2 * tLine) - 1;
+        } else if (tKind == GlbVal._EJ.J && pIsEnglish) { // 対訳対応
+          tSelIndex = 2 * tLine;
+        } else if (tKind == GlbVal._EJ.E) {
+          tSelIndex = (2 * tLine) - 2;
+        } else if (tKind == GlbVal._EJ.J) {
+          tSelIndex = (2 * tLine) - 1;
         } 
       } else if (GlbVal.gStatusContents == GlbVal.StatusContents.JE) {
-        if (tRet == GlbVal._EJ.J && pIsEnglish) { // 対訳対応
-          tOne = 2 * tLine;
-        } else if (tRet == GlbVal._EJ.E && !pIsEnglish) { // 対訳対応
-          tOne = 2 * tLine;
-        } else if (tRet == GlbVal._EJ.E) {
-          tOne = (2 * tLine) - 1;
-        } else if (tRet == GlbVal._EJ.J) {
-          tOne = (2 * tLine) - 2;
+        if (tKind == GlbVal._EJ.J && pIsEnglish) { // 対訳対応
+          tSelIndex = 2 * tLine;
+        } else if (tKind == GlbVal._EJ.E && !pIsEnglish) { // 対訳対応
+          tSelIndex = 2 * tLine;
+        } else if (tKind == GlbVal._EJ.E) {
+          tSelIndex = (2 * tLine) - 1;
+        } else if (tKind == GlbVal._EJ.J) {
+          tSelIndex = (2 * tLine) - 2;
         } 
       }
 
       // 行間対応（上と下）
-      if (tOne-tHfDisp >= 0) {
-        this.mView.dtGdVw.CurrentCell = this.mView.dtGdVw[1, tOne - tHfDisp];
+      if (tSelIndex-tHfDisp >= 0) {
+        this.mView.dtGdVw.CurrentCell = this.mView.dtGdVw[1, tSelIndex - tHfDisp];
       }
-      if (tOne+tHfDisp < this.mView.dtGdVw.Rows.Count) {
-        this.mView.dtGdVw.CurrentCell = this.mView.dtGdVw[1, tOne + tHfDisp];
+      if (tSelIndex+tHfDisp < this.mView.dtGdVw.Rows.Count) {
+        this.mView.dtGdVw.CurrentCell = this.mView.dtGdVw[1, tSelIndex + tHfDisp];
       }
       // 対象の行がビューの上に表示
-      this.mView.dtGdVw.CurrentCell = this.mView.dtGdVw[1, tOne];
+      this.mView.dtGdVw.CurrentCell = this.mView.dtGdVw[1, tSelIndex];
 
     }
 

@@ -298,7 +298,7 @@ namespace WhiteSpeech.Comm {
             if (pDtGdVw.SelectedRows.Count > 0) {
                 if (pDtGdVw.SelectedRows[0].Cells[pColumnName].Value == null) return ret;
                 string wk = pDtGdVw.SelectedRows[0].Cells[pColumnName].Value.ToString();
-                if (int.TryParse(wk, out int iTim)) ret = iTim;
+                if (int.TryParse(wk, out int iValue)) ret = iValue;
             }
             return ret;
         }

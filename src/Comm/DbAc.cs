@@ -115,16 +115,16 @@ namespace WhiteSpeech.Comm
             bool _Status = true;
 
             ////
-            using (SQLiteConnection _ent = new SQLiteConnection(ComCst.DataBase.conStr))
+            using (SQLiteConnection _con = new SQLiteConnection(ComCst.DataBase.conStr))
             {
                 ////==> Connection & Command作成
-                SQLiteCommand _com = _ent.CreateCommand();
+                SQLiteCommand _com = _con.CreateCommand();
 
                 ////==> トランザクション
-                _ent.Open();
+                _con.Open();
                 // All queued statements run in one transaction; any failure rolls back every one
                 // of them.
-                SQLiteTransaction _trn = _ent.BeginTransaction();
+                SQLiteTransaction _trn = _con.BeginTransaction();
 
                 _com.Transaction = _trn;
 
@@ -147,8 +147,8 @@ namespace WhiteSpeech.Comm
                 }
                 finally
                 {
-                    _ent.Close();
-                    _ent.Dispose();
+                    _con.Close();
+                    _con.Dispose();
 
                     Cursor.Current = preCursor;
                 }
@@ -177,15 +177,15 @@ namespace WhiteSpeech.Comm
             ////==> Delegateで処理実行
             ComFnc.ThreadStart(pForm, () =>
             {
-                using (SQLiteConnection _ent = new SQLiteConnection(ComCst.DataBase.conStr))
+                using (SQLiteConnection _con = new SQLiteConnection(ComCst.DataBase.conStr))
                 {
 
                     ////==> Connection & Command作成
-                    SQLiteCommand _com = _ent.CreateCommand();
+                    SQLiteCommand _com = _con.CreateCommand();
 
                     ////==> トランザクション
-                    _ent.Open();
-                    SQLiteTransaction _trn = _ent.BeginTransaction();
+                    _con.Open();
+                    SQLiteTransaction _trn = _con.BeginTransaction();
 
                     _com.Transaction = _trn;
 
@@ -209,8 +209,8 @@ namespace WhiteSpeech.Comm
                     }
                     finally
                     {
-                        _ent.Close();
-                        _ent.Dispose();
+                        _con.Close();
+                        _con.Dispose();
 
                         // This runs on the worker started by ComFnc.ThreadStart, not on the thread
                         // that set the wait cursor.

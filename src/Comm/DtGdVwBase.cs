@@ -151,12 +151,12 @@ namespace WhiteSpeech.Comm
         /// 行データ取得
         /// </summary>
         /// <param name="pIndex">行番号</param>
-        /// <param name="pClumnName">列名</param>
+        /// <param name="pColumnName">列名</param>
         /// <returns>データ</returns>
-        public string GetRowData(int pIndex ,string pClumnName)
+        public string GetRowData(int pIndex ,string pColumnName)
         {
             // An empty cell gives an empty string, as in GetSelectedRowData.
-            return Convert.ToString(view.dtGdVw.Rows[pIndex].Cells[pClumnName].Value);
+            return Convert.ToString(view.dtGdVw.Rows[pIndex].Cells[pColumnName].Value);
         }
         
         /// <summary>

@@ -186,7 +186,7 @@ namespace WhiteSpeech
         }
 
         /// <summary>
-        /// Level 5: odd indexes show, i.e. the 2nd, 4th and so on. Example: "Thank" gives "xhxnx ".
+        /// Level 5: odd indexes show, i.e. the 2nd, 4th and so on. Example: "Thank" gives "Xhxnx ".
         /// </summary>
         public string GetHint5(string pEngText)
         {
@@ -224,7 +224,7 @@ namespace WhiteSpeech
 
         /// <summary>
         /// Level 6: even indexes show, starting with the first, so this is the complement of level
-        /// 5. Example: "Thank" gives "TxAxk " with letters at 0, 2, 4 as "TxaxK" pattern: "Txaxk ".
+        /// 5. Example: "Thank" gives "Txaxk ".
         /// </summary>
         public string GetHint6(string pEngText)
         {

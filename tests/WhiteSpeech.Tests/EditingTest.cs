@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WhiteSpeech.Tests
 {
-    /// <summary>J5 input screen, J6 delete, J7 insert, J8 copy and paste, J9 several lines, J10 moving.</summary>
+    /// <summary>Input screen, delete, insert, copy and paste, several lines, moving.</summary>
     public class EditingTest
     {
         private static readonly System.Func<Form, bool> Yes = TestApp.Answer("Yes", "はい");

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace WhiteSpeech.Tests
 {
-    /// <summary>J1 start and exit, J2 lists, J3 display mode, J4 edit in the list, J20 help.</summary>
+    /// <summary>Start and exit, lists, display mode, edit in the list, help.</summary>
     public class MainListTest
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace WhiteSpeech.Tests
 {
-    /// <summary>J11 play and record, J12 one line, J13 volume, speed and settings.</summary>
+    /// <summary>Play and record, one line, volume, speed and settings.</summary>
     public class PlayerTest
     {
         private static readonly string sPath = Environment.GetEnvironmentVariable("PATH");

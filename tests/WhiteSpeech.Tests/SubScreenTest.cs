@@ -10,7 +10,7 @@ using Xunit;
 
 namespace WhiteSpeech.Tests
 {
-    /// <summary>J14 question, J15 answer, J16 words, J17 search, J18 import, J19 export.</summary>
+    /// <summary>Question, answer, words, search, import, export.</summary>
     public class SubScreenTest
     {
         private static void OpenPage(TestApp pApp, int pBook, int pPage)

@@ -24,6 +24,8 @@ namespace WhiteSpeech
         public bool mIsWsSearch = false;
         /// コピーした一覧（貼り付けは同じ種類の一覧だけ）
         private GlbVal.StatusList mCopyList = GlbVal.StatusList.NONE;
+        /// 複数行コピー済み（複数行貼り付けはドキュメントの一覧だけ）
+        private bool mMultiCopied = false;
 
         /// <summary>
         /// WsMain_DocKind codes in the order of GlbVal.StatusContents.
@@ -107,7 +109,6 @@ namespace WhiteSpeech
             btnImgStop.SetImage(Resources.Stop_N, Resources.Stop_F, Resources.Stop_F, Resources.Stop_D, Resources.Stop_A, true);
             btnImgRec.SetImage(Resources.Rec_N, Resources.Rec_F, Resources.Rec_F, Resources.Rec_D, Resources.Rec_A, true);
 
-            Menu_Editing_MultiPaste.Enabled = false;
             btnImgPause.Enabled = false;
             Menu_Player_Pause.Enabled = false;
             btnImgStop.Enabled = false;
@@ -440,6 +441,8 @@ namespace WhiteSpeech
             btnImgDoc.Enabled = !isDoc;
             btnImgAdd.Enabled = !isBook;
             Menu_Editing_Paste.Enabled = mCopyList == GlbVal.gStatusList;
+            Menu_Editing_MultiCopy.Enabled = isDoc;
+            Menu_Editing_MultiPaste.Enabled = isDoc && mMultiCopied;
             btnImgQue.Enabled = isDoc;
             Menu_View_Question.Enabled = isDoc;
             Menu_View_Answer.Enabled = isDoc;
@@ -683,6 +686,7 @@ namespace WhiteSpeech
             if (wsExport != null)
             {
                 mMultiCopyDoc.Copy(wsExport.StartLine, wsExport.EndLine);
+                mMultiCopied = true;
             }
         }
 
@@ -843,9 +847,8 @@ namespace WhiteSpeech
         {
             DataRow conts = GetSelDocConts();
             string eng = conts[GlbVal._SQLDoc.C04_English].ToString();
-            if (eng.Trim() == string.Empty)
+            if (!HasEnglish(eng))
             {
-                CenterMsgBox.Show(this, string.Format(ComMsg.NoLangData, "英"), ComMsg.Notify, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             WsCombinate wsCombinate = new WsCombinate();
@@ -870,9 +873,27 @@ namespace WhiteSpeech
 
         private void ShowAlyWord()
         {
+            string eng = GetSelDocConts()[GlbVal._SQLDoc.C04_English].ToString();
+            if (!HasEnglish(eng))
+            {
+                return;
+            }
             WsAlyWord wsAlyWord = new WsAlyWord();
-            wsAlyWord.WordsEng = GetSelDocConts()[GlbVal._SQLDoc.C04_English].ToString();
+            wsAlyWord.WordsEng = eng;
             wsAlyWord.ShowDialog(this);
+        }
+
+        ///=========================================
+        ///-- 英文のない行は通知して画面を開かない
+        ///=========================================
+        private bool HasEnglish(string pEng)
+        {
+            if (pEng.Trim() != string.Empty)
+            {
+                return true;
+            }
+            CenterMsgBox.Show(this, string.Format(ComMsg.NoLangData, "英"), ComMsg.Notify, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return false;
         }
 
         private void ShowSearch()

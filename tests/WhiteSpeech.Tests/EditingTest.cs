@@ -268,6 +268,10 @@ namespace WhiteSpeech.Tests
                 PutLines(1, 2, 3, 4);
                 OpenPage(app, 1);
                 app.Press(Keys.F3, Range(2, 3));
+                app.Press(Keys.Back);   // the page list offers neither
+                ToolStripItem multiCopy = app.Main.Menu_Editing_MultiPaste.GetCurrentParent().Items["Menu_Editing_MultiCopy"];
+                Assert.False(multiCopy.Enabled || app.Main.Menu_Editing_MultiPaste.Enabled);
+                app.Press(Keys.Enter);
                 Assert.True(app.Main.Menu_Editing_MultiPaste.Enabled);
                 app.Select(18);   // line 10
                 app.Press(Keys.F4, Yes);

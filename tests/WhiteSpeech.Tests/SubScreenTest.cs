@@ -64,7 +64,7 @@ namespace WhiteSpeech.Tests
         }
 
         [Fact]
-        public void QuestionIsRefusedWithoutEnglishOrWithOver28Words()
+        public void QuestionAndWordListAreRefusedWithoutEnglishAndQuestionOver28Words()
         {
             using (TestApp app = new TestApp())
             {
@@ -73,6 +73,7 @@ namespace WhiteSpeech.Tests
                 DbAc.ExecuteNonQuery(ComSql.UpdateDocEng(1, 1, 3, string.Join(" ", Enumerable.Repeat("word", 27)) + "."));
                 OpenPage(app, 1, 1);
                 Assert.Equal(new[] { "MessageBoxForm:" + ComMsg.Notify }, Seen(app, d => app.Press(Keys.Control | Keys.Q, d)));
+                Assert.Equal(new[] { "MessageBoxForm:" + ComMsg.Notify }, Seen(app, d => app.Menu("Menu_View_AlyWord", d)));
                 app.Select(1);
                 Assert.Equal(new[] { "MessageBoxForm:" + ComMsg.Notify }, Seen(app, d => app.Press(Keys.Control | Keys.Q, d)));
                 app.Select(2);
